@@ -2,7 +2,7 @@ using Zentato.Downloader.Installer.Application.Abstractions.Services;
 using Zentato.Downloader.Installer.Stores;
 using Zentato.Downloader.Installer.ViewModels;
 
-namespace Zentato.Downloader.Installer.Commands.Zentato.Downloader.Installer.Commands;
+namespace Zentato.Downloader.Installer.Commands;
 
 public class InstallCommand : AsyncCommandBase
 {

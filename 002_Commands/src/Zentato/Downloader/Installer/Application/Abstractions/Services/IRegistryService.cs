@@ -1,0 +1,5 @@
+namespace Zentato.Downloader.Installer.Application.Abstractions.Services;
+
+public interface IRegistryService
+{
+}

@@ -1,0 +1,6 @@
+namespace Zentato.Downloader.Installer.Application.Abstractions.Services;
+
+public interface IUninstallationService
+{
+    void ExecuteUninstall();
+}

@@ -1,0 +1,11 @@
+using Zentato.Downloader.Installer.Application.Abstractions.Services;
+using Zentato.Downloader.Installer.Stores;
+
+namespace Zentato.Downloader.Installer.ViewModels;
+
+public class CopyFilesViewModel : ViewModelBase
+{
+    public CopyFilesViewModel(NavigationStore navigationStore, IInstallationService installationService)
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace Zentato.Downloader.Installer.ViewModels;
+
+public class EndUninstallViewModel : ViewModelBase
+{
+}

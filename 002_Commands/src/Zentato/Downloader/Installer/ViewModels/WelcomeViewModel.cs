@@ -1,0 +1,15 @@
+using Zentato.Downloader.Installer.Application.Abstractions.Services;
+using Zentato.Downloader.Installer.Stores;
+
+namespace Zentato.Downloader.Installer.ViewModels;
+
+public class WelcomeViewModel : ViewModelBase
+{
+    public WelcomeViewModel(
+        NavigationStore navigationStore,
+        IInstallationService installationService,
+        IRegistryService registryService,
+        ILoggerService loggerService)
+    {
+    }
+}
