@@ -11,5 +11,8 @@ public class CreateShortcutViewModel : ViewModelBase
         string targetPath,
         ILoggerService loggerService)
     {
+        TargetPath = targetPath;
     }
+
+    public string TargetPath { get; }
 }

@@ -1,4 +1,5 @@
 using Zentato.Downloader.Installer.Application.Abstractions.Services;
+using Zentato.Downloader.Installer.Commands;
 using Zentato.Downloader.Installer.Stores;
 
 namespace Zentato.Downloader.Installer.ViewModels;
@@ -11,5 +12,8 @@ public class WelcomeViewModel : ViewModelBase
         IRegistryService registryService,
         ILoggerService loggerService)
     {
+        NextCommand = new LoadInstallFolderCommand(navigationStore, installationService, registryService, loggerService);
     }
+
+    public CommandBase NextCommand { get; }
 }
